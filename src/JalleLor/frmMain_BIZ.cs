@@ -137,7 +137,7 @@ namespace JalleLor
             string sQueryCM = "";
             ArrayList listParameter = new ArrayList();   //동적 파라미터를 배열로 받음
 
-            int iDelete = -1;
+            int iCount = -1;
             param = null;
 
             try
@@ -205,9 +205,9 @@ namespace JalleLor
 
                 // The return value is the insert's affected-row count, or -1 if any step threw.
                 // The delete count is not returned.
-                iDelete = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
+                iCount = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
 
-                return iDelete;
+                return iCount;
             }
             catch (Exception ex)
             {
@@ -224,7 +224,7 @@ namespace JalleLor
             string sQueryCM = "";
             ArrayList listParameter = new ArrayList();   //동적 파라미터를 배열로 받음
 
-            int iDelete = -1;
+            int iCount = -1;
             param = null;
 
             try
@@ -283,10 +283,10 @@ namespace JalleLor
                     
                     // Only the last insert's count is kept. A failure partway through throws,
                     // leaves the earlier lines already inserted, and returns -1.
-                    iDelete = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
+                    iCount = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
                 }
 
-                return iDelete;
+                return iCount;
             }
             catch (Exception ex)
             {
@@ -304,7 +304,7 @@ namespace JalleLor
             string sQueryCM = "";
             ArrayList listParameter = new ArrayList();   //동적 파라미터를 배열로 받음
 
-            int iDelete = -1;
+            int iCount = -1;
             param = null;
 
             try
@@ -341,8 +341,8 @@ namespace JalleLor
                 param = new OdbcParameter("param2", OdbcType.Numeric, 5); param.Value = rsJSNO; listParameter.Add(param);
                 param = new OdbcParameter("param3", OdbcType.VarChar, 5); param.Value = rsGSCD; listParameter.Add(param);
                 
-                iDelete = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
-                return iDelete;
+                iCount = clsOLEDB.ExecuteNonQuery(sQueryCM, listParameter);
+                return iCount;
             }
             catch (Exception ex)
             {
