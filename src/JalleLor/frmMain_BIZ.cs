@@ -252,8 +252,8 @@ namespace JalleLor
                 }
 
                 // Each text line becomes its own row, numbered from 1 in array order. An empty
-                // array deletes the old lines and inserts nothing, so the method returns -1 (or 0
-                // if the delete ran) without any error being raised.
+                // array deletes the old lines and inserts nothing, so the method returns -1
+                // without any error being raised.
                 for (int iRow = 0; iRow < rsRTxt.Length; iRow++)
                 {
                     sQueryCM = Environment.NewLine + "insert into SLDBLIB.GC29MP" + Environment.NewLine;
